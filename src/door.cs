@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class door : MonoBehaviour
+{
+  public GameObject ronces;
+  public static door instance;
+
+  public void hit_root()
+  {
+  }
+
+  public void reset()
+  {
+  }
+}
