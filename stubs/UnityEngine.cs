@@ -1,0 +1,97 @@
+// A plain stand-in for the Unity engine: only the members that src/, the host and the tests use.
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+    public struct Vector2 { }
+
+    public struct Vector3
+    {
+        public float x, y, z;
+        public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
+    }
+
+    public struct Color
+    {
+        public float r, g, b, a;
+        public Color(float r, float g, float b, float a = 1f) { this.r = r; this.g = g; this.b = b; this.a = a; }
+    }
+
+    public struct LayerMask { }
+
+    public class Component { }
+    public class Transform : Component { public Vector3 position, localScale = new Vector3(1f, 1f, 1f); }
+    public class SpriteRenderer : Component { public Color color = new Color(1f, 1f, 1f); }
+    public class Collider2D : Component { }
+    public class BoxCollider2D : Collider2D { }
+    public class Rigidbody2D : Component { }
+    public class Animator : Component { }
+
+    public class GameObject
+    {
+        public Transform transform = new Transform();
+        List<Component> components = new List<Component>();
+
+        public T AddComponent<T>() where T : Component, new()
+        {
+            T component = new T();
+            components.Add(component);
+            return component;
+        }
+
+        public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
+
+        // No hierarchy here: the object's own component.
+        public T GetComponentInChildren<T>() => GetComponent<T>();
+    }
+
+    public class WaitForSeconds
+    {
+        internal float seconds;
+        public WaitForSeconds(float seconds) { this.seconds = seconds; }
+    }
+
+    public class MonoBehaviour : Component
+    {
+        static Dictionary<IEnumerator, double> running = new Dictionary<IEnumerator, double>();
+        static double time;
+
+        public void StartCoroutine(IEnumerator routine) => Resume(routine);
+
+        public void StopCoroutine(IEnumerator routine) => running.Remove(routine);
+
+        // The engine's frame loop, called by the host: game time moves on by step, and each
+        // coroutine whose wait is over runs to its next yield.
+        public static void Frame(float step)
+        {
+            time += step;
+            foreach (IEnumerator routine in running.Keys.ToArray())
+                if (running[routine] <= time) Resume(routine);
+        }
+
+        static void Resume(IEnumerator routine)
+        {
+            if (routine.MoveNext()) running[routine] = time + ((routine.Current as WaitForSeconds)?.seconds ?? 0f);
+            else running.Remove(routine);
+        }
+    }
+
+    public static class Input
+    {
+        // No keyboard here: no key is ever down.
+        public static bool GetKeyDown(string name) => false;
+    }
+}
+
+namespace UnityEngine.UI
+{
+    public class Text : Component { }
+    public class Button : Component { }
+    public struct ColorBlock { }
+}
+
+namespace UnityEngine.Audio { }
+
+namespace UnityEngine.SceneManagement { }
