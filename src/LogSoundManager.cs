@@ -11,7 +11,14 @@ public class LogSoundManager : MonoBehaviour
         LinearMixerVolume,
         LogrithmicMixerVolume
     }
+    public AudioMixMode MixMode;
+    public AudioSource Source;
+    public AudioMixer Mixer;
     public void OnChangeSlider(float Value)
     {
+        if (MixMode == AudioMixMode.LinearAudioSourceVolume)
+            Source.volume = Value;
+        else
+            Mixer.SetFloat("Volume", MixMode == AudioMixMode.LinearMixerVolume ? Value * 80f - 80f : Mathf.Log10(Value) * 20f);
     }
 }

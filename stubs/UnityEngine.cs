@@ -28,6 +28,11 @@ namespace UnityEngine
     public class BoxCollider2D : Collider2D { }
     public class Rigidbody2D : Component { }
     public class Animator : Component { }
+    public class AudioSource : Component { public float volume = 1f; }
+
+    public static class AudioListener { public static float volume = 1f; }
+
+    public static class Mathf { public static float Log10(float f) => (float)System.Math.Log10(f); }
 
     public class GameObject
     {
@@ -43,7 +48,7 @@ namespace UnityEngine
 
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 
-        // No hierarchy here: the object's own component.
+        // No hierarchy here: the object's own.
         public T GetComponentInChildren<T>() => GetComponent<T>();
     }
 
@@ -62,8 +67,7 @@ namespace UnityEngine
 
         public void StopCoroutine(IEnumerator routine) => running.Remove(routine);
 
-        // The engine's frame loop, called by the host: game time moves on by step, and each
-        // coroutine whose wait is over runs to its next yield.
+        // The frame loop, for the host: time moves on by step; each coroutine whose wait is over resumes.
         public static void Frame(float step)
         {
             time += step;
@@ -90,8 +94,17 @@ namespace UnityEngine.UI
     public class Text : Component { }
     public class Button : Component { }
     public struct ColorBlock { }
+    public class Slider : Component { public float value; }
 }
 
-namespace UnityEngine.Audio { }
+namespace UnityEngine.Audio
+{
+    public class AudioMixer
+    {
+        Dictionary<string, float> parameters = new Dictionary<string, float>();
+        public bool SetFloat(string name, float value) { parameters[name] = value; return true; }
+        public bool GetFloat(string name, out float value) => parameters.TryGetValue(name, out value);
+    }
+}
 
 namespace UnityEngine.SceneManagement { }

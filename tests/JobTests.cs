@@ -1,5 +1,7 @@
 using System.Collections;
 using UnityEngine;
+using UnityEngine.Audio;
+using UnityEngine.UI;
 using Xunit;
 
 // One class: the stand-in's game time is shared, so these tests must not run in parallel.
@@ -10,12 +12,13 @@ public class JobTests
         for (float t = 0f; t < seconds; t += 0.01f) MonoBehaviour.Frame(0.01f);
     }
 
+    static T Add<T>() where T : Component, new() => new GameObject().AddComponent<T>();
+
     [Fact]
     public void HurtBossFlashesUntilStopped()
     {
-        Boss boss = new GameObject().AddComponent<Boss>();
-        boss.boss = new GameObject();
-        SpriteRenderer sprite = boss.boss.AddComponent<SpriteRenderer>();
+        Boss boss = Add<Boss>();
+        SpriteRenderer sprite = (boss.boss = new GameObject()).AddComponent<SpriteRenderer>();
         Color red = new Color(1f, 49f / 255f, 49f / 255f);
         IEnumerator flash = boss.hurt_Boss();
         boss.StartCoroutine(flash);
@@ -32,7 +35,7 @@ public class JobTests
     [Fact]
     public void TestMovesThePlayerThenResets()
     {
-        Boss boss = new GameObject().AddComponent<Boss>();
+        Boss boss = Add<Boss>();
         Transform player = (boss.player = new GameObject()).transform;
         boss.blessure = 2;
         boss.StartCoroutine(boss.test());
@@ -48,9 +51,8 @@ public class JobTests
     [Fact]
     public void SetInvincibleBlinksForAboutOnePointEightSeconds()
     {
-        movement_player player = new GameObject().AddComponent<movement_player>();
-        player.sprite_player = new GameObject();
-        SpriteRenderer sprite = player.sprite_player.AddComponent<SpriteRenderer>();
+        movement_player player = Add<movement_player>();
+        SpriteRenderer sprite = (player.sprite_player = new GameObject()).AddComponent<SpriteRenderer>();
         Color start = sprite.color;
         player.StartCoroutine(player.set_invincible());
         Assert.True(player.invincible);
@@ -62,5 +64,36 @@ public class JobTests
         Run(0.1f);
         Assert.False(player.invincible);
         Assert.Equal(start, sprite.color);
+    }
+
+    [Fact]
+    public void OnChangeSliderSetsTheVolumeOfEachMode()
+    {
+        LogSoundManager sound = Add<LogSoundManager>();
+        sound.Source = Add<AudioSource>();
+        sound.Mixer = new AudioMixer();
+        sound.OnChangeSlider(0.5f);
+        Assert.Equal(0.5f, sound.Source.volume);
+        sound.MixMode = LogSoundManager.AudioMixMode.LinearMixerVolume;
+        sound.OnChangeSlider(0.25f);
+        sound.Mixer.GetFloat("Volume", out float volume);
+        Assert.Equal(-60f, volume);
+        sound.MixMode = LogSoundManager.AudioMixMode.LogrithmicMixerVolume;
+        sound.OnChangeSlider(0.1f);
+        sound.Mixer.GetFloat("Volume", out volume);
+        Assert.Equal(-20f, volume, 3);
+    }
+
+    [Fact]
+    public void ChangeVolumeSetsTheMasterVolume()
+    {
+        SoundManager sound = Add<SoundManager>();
+        sound.volume_slider = new Slider();
+        foreach (float value in new[] { 0.3f, 0.8f })
+        {
+            sound.volume_slider.value = value;
+            sound.Change_volume();
+            Assert.Equal(value, AudioListener.volume);
+        }
     }
 }
