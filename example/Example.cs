@@ -1,7 +1,7 @@
-// The host's part: builds what a scene would hold, starts what the game's scripts would, runs frames.
 using System;
 using System.Collections;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 
 class Example
 {
@@ -21,8 +21,13 @@ class Example
         {
             if (frame == 20) boss.StopCoroutine(flash);
             if (frame % 10 == 0)
-                Console.WriteLine($"{frame / 20f} s: boss {(boss_sprite.color.g < 1f ? "red" : "white")}, invincible {player.invincible} alpha {player_sprite.color.a:F1},"
-                    + $" at {t.position.x} {t.position.y} scale {t.localScale.x} {t.localScale.y} {t.localScale.z}, blessure {boss.blessure}");
+                Console.WriteLine($"{frame / 20f} s: boss g {boss_sprite.color.g:F2}, invincible {player.invincible} a {player_sprite.color.a:F1},"
+                    + $" at {t.position.x} {t.position.y} scale {t.localScale.y} {t.localScale.z}, blessure {boss.blessure}");
         }
+        Application.quitting += () => Console.WriteLine("the game quits");
+        button menu = new GameObject().AddComponent<button>();
+        menu.load_settings();
+        Console.WriteLine(SceneManager.GetActiveScene().name);
+        menu.QuitGame();
     }
 }

@@ -10,5 +10,8 @@ public class Movement : MonoBehaviour
     public LayerMask layer;
     public void Animation()
     {
+        animator.SetFloat("Horizontal", move_direction.x);
+        animator.SetFloat("Vertical", move_direction.y);
+        animator.SetFloat("Speed", move_speed);
     }
 }

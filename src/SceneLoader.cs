@@ -5,5 +5,6 @@ public class SceneLoader : MonoBehaviour
 {
     public void QuitGame()
     {
+        Application.Quit();
     }
 }

@@ -9,11 +9,14 @@ public class button : MonoBehaviour
      public ColorBlock color;
     public void change()
     {
+        start.colors = color;
     }
     public void load_settings()
     {
+        SceneManager.LoadScene("Settings");
     }
     public void QuitGame()
     {
+        Application.Quit();
     }
 }

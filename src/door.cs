@@ -7,9 +7,11 @@ public class door : MonoBehaviour
 
   public void hit_root()
   {
+    ronces.SetActive(false);
   }
 
   public void reset()
   {
+    ronces.SetActive(true);
   }
 }

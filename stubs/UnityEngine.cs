@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public struct Vector2 { }
+    public struct Vector2 { public float x, y; }
 
     public struct Vector3
     {
@@ -27,36 +27,43 @@ namespace UnityEngine
     public class Collider2D : Component { }
     public class BoxCollider2D : Collider2D { }
     public class Rigidbody2D : Component { }
-    public class Animator : Component { }
+    public class Animator : FloatParameters { }
     public class AudioSource : Component { public float volume = 1f; }
 
     public static class AudioListener { public static float volume = 1f; }
+
+    public static class Application
+    {
+        public static event System.Action quitting;
+        public static void Quit() => quitting?.Invoke();
+    }
 
     public static class Mathf { public static float Log10(float f) => (float)System.Math.Log10(f); }
 
     public class GameObject
     {
         public Transform transform = new Transform();
+        public bool activeSelf = true;
         List<Component> components = new List<Component>();
 
-        public T AddComponent<T>() where T : Component, new()
-        {
-            T component = new T();
-            components.Add(component);
-            return component;
-        }
+        public T AddComponent<T>() where T : Component, new() { T component = new T(); components.Add(component); return component; }
+
+        public void SetActive(bool value) => activeSelf = value;
 
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 
-        // No hierarchy here: the object's own.
         public T GetComponentInChildren<T>() => GetComponent<T>();
     }
 
-    public class WaitForSeconds
+    // An Animator's or an AudioMixer's floats, by name.
+    public class FloatParameters : Component
     {
-        internal float seconds;
-        public WaitForSeconds(float seconds) { this.seconds = seconds; }
+        Dictionary<string, float> floats = new Dictionary<string, float>();
+        public void SetFloat(string name, float value) => floats[name] = value;
+        public float GetFloat(string name) => floats[name];
     }
+
+    public class WaitForSeconds { internal float seconds; public WaitForSeconds(float seconds) { this.seconds = seconds; } }
 
     public class MonoBehaviour : Component
     {
@@ -67,7 +74,7 @@ namespace UnityEngine
 
         public void StopCoroutine(IEnumerator routine) => running.Remove(routine);
 
-        // The frame loop, for the host: time moves on by step; each coroutine whose wait is over resumes.
+        // The frame loop, for the host: coroutines whose wait is over resume.
         public static void Frame(float step)
         {
             time += step;
@@ -82,29 +89,31 @@ namespace UnityEngine
         }
     }
 
-    public static class Input
-    {
-        // No keyboard here: no key is ever down.
-        public static bool GetKeyDown(string name) => false;
-    }
+    // No keyboard: no key is down.
+    public static class Input { public static bool GetKeyDown(string name) => false; }
 }
 
 namespace UnityEngine.UI
 {
     public class Text : Component { }
-    public class Button : Component { }
-    public struct ColorBlock { }
+    public class Button : Component { public ColorBlock colors; }
+    public struct ColorBlock { public Color normalColor; }
     public class Slider : Component { public float value; }
 }
 
 namespace UnityEngine.Audio
 {
-    public class AudioMixer
-    {
-        Dictionary<string, float> parameters = new Dictionary<string, float>();
-        public bool SetFloat(string name, float value) { parameters[name] = value; return true; }
-        public bool GetFloat(string name, out float value) => parameters.TryGetValue(name, out value);
-    }
+    public class AudioMixer : FloatParameters { }
 }
 
-namespace UnityEngine.SceneManagement { }
+namespace UnityEngine.SceneManagement
+{
+    public struct Scene { public string name; }
+
+    public static class SceneManager
+    {
+        static Scene active;
+        public static void LoadScene(string name) => active.name = name;
+        public static Scene GetActiveScene() => active;
+    }
+}

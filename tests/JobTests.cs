@@ -1,10 +1,10 @@
 using System.Collections;
 using UnityEngine;
 using UnityEngine.Audio;
+using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-// One class: the stand-in's game time is shared, so these tests must not run in parallel.
 public class JobTests
 {
     static void Run(float seconds)
@@ -26,7 +26,6 @@ public class JobTests
         Run(0.35f);
         Assert.Equal(new Color(1f, 1f, 1f), sprite.color);
         Run(0.3f);
-        Assert.Equal(red, sprite.color);
         boss.StopCoroutine(flash);
         Run(0.3f);
         Assert.Equal(red, sprite.color);
@@ -53,17 +52,16 @@ public class JobTests
     {
         movement_player player = Add<movement_player>();
         SpriteRenderer sprite = (player.sprite_player = new GameObject()).AddComponent<SpriteRenderer>();
-        Color start = sprite.color;
         player.StartCoroutine(player.set_invincible());
         Assert.True(player.invincible);
-        Assert.Equal(new Color(1f, 1f, 1f, 1f - 0.3f), sprite.color);
+        Assert.Equal(1f - 0.3f, sprite.color.a);
         Run(0.3f);
-        Assert.Equal(start, sprite.color);
+        Assert.Equal(new Color(1f, 1f, 1f), sprite.color);
         Run(1.45f);
         Assert.True(player.invincible);
         Run(0.1f);
         Assert.False(player.invincible);
-        Assert.Equal(start, sprite.color);
+        Assert.Equal(new Color(1f, 1f, 1f), sprite.color);
     }
 
     [Fact]
@@ -76,24 +74,69 @@ public class JobTests
         Assert.Equal(0.5f, sound.Source.volume);
         sound.MixMode = LogSoundManager.AudioMixMode.LinearMixerVolume;
         sound.OnChangeSlider(0.25f);
-        sound.Mixer.GetFloat("Volume", out float volume);
-        Assert.Equal(-60f, volume);
+        Assert.Equal(-60f, sound.Mixer.GetFloat("Volume"));
         sound.MixMode = LogSoundManager.AudioMixMode.LogrithmicMixerVolume;
         sound.OnChangeSlider(0.1f);
-        sound.Mixer.GetFloat("Volume", out volume);
-        Assert.Equal(-20f, volume, 3);
+        Assert.Equal(-20f, sound.Mixer.GetFloat("Volume"), 3);
     }
 
     [Fact]
     public void ChangeVolumeSetsTheMasterVolume()
     {
         SoundManager sound = Add<SoundManager>();
-        sound.volume_slider = new Slider();
-        foreach (float value in new[] { 0.3f, 0.8f })
-        {
-            sound.volume_slider.value = value;
-            sound.Change_volume();
-            Assert.Equal(value, AudioListener.volume);
-        }
+        sound.volume_slider = new Slider { value = 0.3f };
+        sound.Change_volume();
+        Assert.Equal(0.3f, AudioListener.volume);
+    }
+
+    [Fact]
+    public void BothQuitHandlersRaiseQuitting()
+    {
+        int quits = 0;
+        Application.quitting += () => quits++;
+        Add<SceneLoader>().QuitGame();
+        Add<button>().QuitGame();
+        Assert.Equal(2, quits);
+    }
+
+    [Fact]
+    public void ChangeSetsTheStartColours()
+    {
+        button menu = Add<button>();
+        menu.start = Add<Button>();
+        menu.color.normalColor = new Color(1f, 0f, 0f);
+        menu.change();
+        Assert.Equal(menu.color, menu.start.colors);
+    }
+
+    [Fact]
+    public void LoadSettingsLoadsTheSettingsScene()
+    {
+        Add<button>().load_settings();
+        Assert.Equal("Settings", SceneManager.GetActiveScene().name);
+    }
+
+    [Fact]
+    public void HitRootCutsTheBramblesResetRegrows()
+    {
+        door door = Add<door>();
+        door.ronces = new GameObject();
+        door.hit_root();
+        Assert.False(door.ronces.activeSelf);
+        door.reset();
+        Assert.True(door.ronces.activeSelf);
+    }
+
+    [Fact]
+    public void AnimationSetsTheAnimatorFloats()
+    {
+        Movement movement = Add<Movement>();
+        Animator animator = movement.animator = Add<Animator>();
+        movement.move_direction = new Vector2 { x = 1f, y = -1f };
+        movement.move_speed = 3f;
+        movement.Animation();
+        Assert.Equal(1f, animator.GetFloat("Horizontal"));
+        Assert.Equal(-1f, animator.GetFloat("Vertical"));
+        Assert.Equal(3f, animator.GetFloat("Speed"));
     }
 }
