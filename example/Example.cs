@@ -21,7 +21,7 @@ class Example
         {
             if (frame == 20) boss.StopCoroutine(flash);
             if (frame % 10 == 0)
-                Console.WriteLine($"{frame / 20f} s: boss g {boss_sprite.color.g:F2}, invincible {player.invincible} a {player_sprite.color.a:F1},"
+                Console.WriteLine($"{frame / 20f} s: boss green {boss_sprite.color.g:F2}, invincible {player.invincible} alpha {player_sprite.color.a:F1},"
                     + $" at {t.position.x} {t.position.y} scale {t.localScale.y} {t.localScale.z}, blessure {boss.blessure}");
         }
         Application.quitting += () => Console.WriteLine("the game quits");
