@@ -3,11 +3,11 @@ using UnityEngine.Audio;
 
 public class LogSoundManager : MonoBehaviour
 {
+    /// <summary>
+    /// Modes differ in whether volume goes to the AudioSource or the mixer, and on which scale.
+    /// </summary>
     public enum AudioMixMode {
-       /// <summary>
-       /// Modes differ in whether volume goes to the AudioSource or the mixer, and on which scale.
-       /// </summary>
-       LinearAudioSourceVolume,
+        LinearAudioSourceVolume,
         LinearMixerVolume,
         LogrithmicMixerVolume
     }
