@@ -5,7 +5,7 @@ using UnityEngine.UI;
 
 public class button : MonoBehaviour
 {
-     public UnityEngine.UI.Button start;
+     public Button start;
      public ColorBlock color;
     public void change()
     {
